@@ -85,7 +85,7 @@ namespace Challenge
                 // load all 5 answers
                 for (int i = 1; i <= 5; i++)
                 {
-                    retVal.Answers.Add(LoadAnswer(worksheet, startingRow + i));
+                    retVal.Answers.Add(LoadAnswer(worksheet, startingRow + 2 * i - 1));
                 }
             }
 
@@ -278,6 +278,7 @@ namespace Challenge
                 game.Players = newgame.Players;
                 game.Rounds = newgame.Rounds;
                 game.Final = newgame.Final;                
+                game.Settings = newgame.Settings;
             }
             catch (Exception ex)
             {
