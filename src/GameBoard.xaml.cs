@@ -143,14 +143,14 @@ namespace Challenge
 			//Get all the squares showing the question/answer values
 			var answerSquares = GetAnswerSquares();
 			var rnd = new Random();
-			var i = rnd.Next(0, 29);
+			var i = rnd.Next(0, answerSquares.Length);
             int ii = -1;
 
             if(Game.CurrentRound > 1) //select 2 random squares to be daily doubles only on the 2nd and 3rd rounds
             {
                 do
                 {
-                    ii = rnd.Next(0, 29);
+                    ii = rnd.Next(0, answerSquares.Length);
                 } while (ii == i);
             }
 
@@ -628,6 +628,7 @@ namespace Challenge
 			{
 				if (MessageBox.Show("Are you ready to advance to the next round?", "Challenge!", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
 				{
+					StopRoundTimer();
 					Game.AdvanceToNextRound();
 					SetupDisplay();
 					PlaySquareAnimation();
@@ -637,6 +638,7 @@ namespace Challenge
 			{
 				if (MessageBox.Show(String.Format("The final category is '{0}'.  Do you want to show the final answer?\r\n\r\nPlease make sure all wagers have been entered before continuing.", Game.Final.Category), "Challenge!", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
 				{
+					StopRoundTimer();
 					_isFinalAnswer = true;
 					Player1Active.Text = Player2Active.Text = Player3Active.Text = String.Empty;
 					ActiveAnswer = Game.Final; //Get the last question in the game
@@ -651,8 +653,8 @@ namespace Challenge
 						CalculateFinalWager(Player2Wager, Game.Player2);
 						CalculateFinalWager(Player3Wager, Game.Player3);
 						ShowWinners();
-						DoEndOfGame();
 						DoResetToBoard();
+						DoEndOfGame();
 					};
 					_FinalTimer.Start();
 				}

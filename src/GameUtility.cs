@@ -26,8 +26,8 @@ namespace Challenge
                 game.Player3.Name = gameSettingsWorksheet.Cells[3, 2].Value as string;
                 GameSettings settings = game.Settings;
                 settings.AnswerSeconds = (int)gameSettingsWorksheet.Cells[4, 2].Value;
-                settings.AllowNegativeScores = bool.Parse((string) gameSettingsWorksheet.Cells[5, 2].Value);
-                settings.ConfirmCorrectAnswer = bool.Parse((string)gameSettingsWorksheet.Cells[6, 2].Value);
+                settings.AllowNegativeScores = bool.Parse(gameSettingsWorksheet.Cells[5, 2].Value.ToString());
+                settings.ConfirmCorrectAnswer = bool.Parse(gameSettingsWorksheet.Cells[6, 2].Value.ToString());
                 settings.PointValueMultiplier = (int)gameSettingsWorksheet.Cells[7, 2].Value;
                 settings.RoundMinutes = (int)gameSettingsWorksheet.Cells[8, 2].Value;
                 settings.ShowCorrectQuestionSeconds = (int)gameSettingsWorksheet.Cells[9, 2].Value;

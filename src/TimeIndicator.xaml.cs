@@ -104,6 +104,7 @@ namespace Challenge
                 // Indicator Image...0= 0%, 5 = 100%
                 int bi = ms / MaxState;
 
+                StopTimer();
                 this.State = MaxState;
                 _Timer = new Timer(bi);
                 _Timer.Elapsed += (this._Timer_Elapsed);
