@@ -9,11 +9,8 @@ namespace GemBox.ExcelLite
 {
     public static class ExcelLite
     {
-        private static string _Key;
-
         public static void SetLicense(string key)
         {
-            _Key = key;
         }
     }
 
