@@ -65,7 +65,7 @@ namespace Challenge
             }
             catch (Exception)
             {
-                MessageBox.Show("An error occurred trying to load the default game settings.", "Challenge!", MessageBoxButton.OK);
+                MessageBox.Show("An error occurred trying to load the default game settings.", Constant.GameName, MessageBoxButton.OK);
             }
         }
 

@@ -162,7 +162,7 @@ namespace Challenge
 			{
 				var category = Game.Categories[categoryCount];
 
-				for (int iCount = 0; iCount < 5; iCount++) //Loop through first 5 answer squares
+				for (int iCount = 0; iCount < Constant.NumberOfQuestionsPerCategory; iCount++) //Loop through first 5 answer squares
 				{
 					var pointSquare = answerSquares[pointCount + iCount];
 					var question = category.Answers[iCount];
@@ -178,7 +178,7 @@ namespace Challenge
 					squareCount++;
 				}
 
-				pointCount += 5;
+				pointCount += Constant.NumberOfQuestionsPerCategory;
 				categoryCount ++;
 			}
 
@@ -200,7 +200,7 @@ namespace Challenge
 			get
 			{
 				if (_Game == null)
-				_Game = FindResource("game") as Game;
+				_Game = FindResource(Constant.GameResource) as Game;
 				return _Game;
 			}
 		}
@@ -242,7 +242,7 @@ namespace Challenge
 
 				if (ActiveAnswer.IsDailyDouble)
 				{
-					ActiveAnswer.DisplayValue = "Double!";
+					ActiveAnswer.DisplayValue = Constant.DailyDouble;
 				}
 
 				_questionCount++;
@@ -282,9 +282,9 @@ namespace Challenge
 		//Indicates in whose control the board is after a correct response
 		void ShowPlayerInControl()
 		{
-			Player1Active.Text = Game.PlayerInControl == Game.Player1 ? "(In Control)" : string.Empty;
-			Player2Active.Text = Game.PlayerInControl == Game.Player2 ? "(In Control)" : string.Empty;
-			Player3Active.Text = Game.PlayerInControl == Game.Player3 ? "(In Control)" : string.Empty;			
+			Player1Active.Text = Game.PlayerInControl == Game.Player1 ? Constant.InControl : string.Empty;
+			Player2Active.Text = Game.PlayerInControl == Game.Player2 ? Constant.InControl : string.Empty;
+			Player3Active.Text = Game.PlayerInControl == Game.Player3 ? Constant.InControl : string.Empty;			
 		}
 
 		bool AllAnswersShown
@@ -304,7 +304,7 @@ namespace Challenge
 			{
 				StopRoundTimer();
 				PlaySound3(); //Play sound for times up
-				MessageBox.Show("The time period for this round has expired.", "Challenge!", MessageBoxButton.OK);
+				MessageBox.Show(Constant.RoundTimeExpired, Constant.GameName, MessageBoxButton.OK);
 				HandleAdvanceToNextRound();
 			};
 			_RoundTimer.Start();
@@ -465,7 +465,7 @@ namespace Challenge
 				wager = player.Score < 0 ? 0 : player.Score;
 			}
 
-			if (MessageBox.Show(String.Format("Did {0} provide the correct final question (this player's wager was {1})?", player.Name, wager), "Challenge!", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
+			if (MessageBox.Show(String.Format(Constant.FinalPrompt, player.Name, wager), Constant.GameName, MessageBoxButton.YesNo) == MessageBoxResult.Yes)
 			{
 				player.Score += wager; //add wager to score
 			}
@@ -603,7 +603,7 @@ namespace Challenge
 
 					//Allow game operator to exit the game
 					case Key.Escape:
-						if (MessageBox.Show("Do you wish to exit the current game?", "Challenge!", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
+						if (MessageBox.Show(Constant.ExitMessage, Constant.GameName, MessageBoxButton.YesNo) == MessageBoxResult.Yes)
 						{
 							EndGame();
 						}
@@ -626,7 +626,7 @@ namespace Challenge
 			FinalCategory.Text = Game.Final.Category;
 			if (Game.CurrentRound < Game.Rounds.Count)
 			{
-				if (MessageBox.Show("Are you ready to advance to the next round?", "Challenge!", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
+				if (MessageBox.Show(Constant.AdvanceRoundMessage, Constant.GameName, MessageBoxButton.YesNo) == MessageBoxResult.Yes)
 				{
 					StopRoundTimer();
 					Game.AdvanceToNextRound();
@@ -636,7 +636,7 @@ namespace Challenge
 			}
 			else //End of game
 			{
-				if (MessageBox.Show(String.Format("The final category is '{0}'.  Do you want to show the final answer?\r\n\r\nPlease make sure all wagers have been entered before continuing.", Game.Final.Category), "Challenge!", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
+				if (MessageBox.Show(String.Format(Constant.ShowFinalMessage, Game.Final.Category), Constant.GameName, MessageBoxButton.YesNo) == MessageBoxResult.Yes)
 				{
 					StopRoundTimer();
 					_isFinalAnswer = true;
@@ -667,13 +667,13 @@ namespace Challenge
 
 			foreach (var s in answerSquares)
 			{
-				s.Content = "Challenge!";
+				s.Content = Constant.GameName;
 			}
 
 			var categorySquares = GetCategorySquares();
 			foreach (var cs in categorySquares)
 			{
-				cs.Text = "Challenge!";
+				cs.Text = Constant.GameName;
 			}
 
 
@@ -694,15 +694,15 @@ namespace Challenge
 			{
 				if (w == Game.Player1)
 				{
-					Player1Active.Text = "Winner!";
+					Player1Active.Text = Constant.Winner;
 				}
 				else if (w == Game.Player2)
 				{
-					Player2Active.Text = "Winner!";
+					Player2Active.Text = Constant.Winner;
 				}
 				else if (w == Game.Player3)
 				{
-					Player3Active.Text = "Winner!";
+					Player3Active.Text = Constant.Winner;
 				}
 			}
 		}
@@ -828,7 +828,7 @@ namespace Challenge
 			{
 				StopRoundTimer();
 				PlaySound3(); //Play sound for times up
-				MessageBox.Show("All questions in this round have been completed.", "Challenge!");
+				MessageBox.Show(Constant.RoundCompleted, Constant.GameName);
 			}
 		}
 

@@ -62,7 +62,7 @@ namespace Challenge
                 retVal.Categories.Clear();
                 
                 
-                for (int i = 0, row = 0; i < 6; i++, row += 11)
+                for (int i = 0, row = 0; i < Constant.NumberOfCategoriesInGame; i++, row += 11)
                 {
                     retVal.Categories.Add(LoadCategory(worksheet, row));
                 }
@@ -83,7 +83,7 @@ namespace Challenge
                 retVal.Answers.Clear();
 
                 // load all 5 answers
-                for (int i = 1; i <= 5; i++)
+                for (int i = 1; i <= Constant.NumberOfQuestionsPerCategory; i++)
                 {
                     retVal.Answers.Add(LoadAnswer(worksheet, startingRow + 2 * i - 1));
                 }
@@ -147,10 +147,10 @@ namespace Challenge
                     Title = String.Format("Round {0}", i),
                 };
 
-                for (int t = 1; t <= 6; t++)
+                for (int t = 1; t <= Constant.NumberOfCategoriesInGame; t++)
                 {
                     List<Answer> answers = new List<Answer>();
-                    for (int j = 1; j <= 5; j++)
+                    for (int j = 1; j <= Constant.NumberOfQuestionsPerCategory; j++)
                     {
                         Answer answer = new Answer()
                         {
