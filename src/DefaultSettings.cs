@@ -42,7 +42,7 @@ namespace Challenge
                     settingsXML = XDocument.Load(reader);
                 }
 
-                var settingsValues = settingsXML.Descendants("Settings").First<XElement>();
+                var settingsValues = settingsXML.Descendants("Settings").First();
                 foreach (var setting in settingsValues.Descendants())
                 {
                     switch (setting.Name.LocalName)

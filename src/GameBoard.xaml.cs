@@ -30,8 +30,7 @@ namespace Challenge
 			_CursorTimer.Start();
 
 			//Subscribe to the event raised from the animation
-			var app = ((App)Application.Current);
-			app.AnimateComplete += (e, g) => { HandleSquareSelection(); };
+			((App)Application.Current).AnimateComplete += (e, g) => { HandleSquareSelection(); };
 
 			//Attempt to display in full screen no matter what size the screen is
 			SystemEvents.DisplaySettingsChanged += (e, g) => { ScaleToFitScreen(); };
@@ -79,20 +78,17 @@ namespace Challenge
 		private void PlaySound1() //Hand
 		{
 			//play a user sound
-			SystemSound sound = SystemSounds.Hand;
-			sound.Play();
+			SystemSounds.Hand.Play();
 		}
 
 		private void PlaySound2() //Beep
 		{
-			SystemSound sound = SystemSounds.Beep;
-			sound.Play();
+			SystemSounds.Beep.Play();
 		}
 
 		private void PlaySound3() //Alert - times up
 		{
-			SystemSound sound = SystemSounds.Asterisk;
-			sound.Play();
+			SystemSounds.Asterisk.Play();
 		}
 
 
@@ -618,7 +614,7 @@ namespace Challenge
 
 		void EndGame()
 		{
-			System.Windows.Application.Current.Shutdown();
+			Application.Current.Shutdown();
 		}
 
 		void HandleAdvanceToNextRound()

@@ -16,8 +16,7 @@ namespace Challenge
             ExcelFile excelFile = new ExcelFile();
             excelFile.LoadXls(filepath);
 
-            ExcelWorksheet gameSettingsWorksheet = null;
-            gameSettingsWorksheet = excelFile.Worksheets["Game Settings"];
+            ExcelWorksheet gameSettingsWorksheet = excelFile.Worksheets["Game Settings"];
             if (gameSettingsWorksheet != null)
             {
                 game.Name = gameSettingsWorksheet.Cells[0, 2].Value as string;
@@ -77,8 +76,7 @@ namespace Challenge
             if (worksheet != null)
             {
                 // Load the category name
-                ExcelCell cell = worksheet.Cells[startingRow, 3];
-                retVal.Title = cell.Value as string;
+                retVal.Title = worksheet.Cells[startingRow, 3].Value as string;
 
                 retVal.Answers.Clear();
 
@@ -97,11 +95,8 @@ namespace Challenge
             Answer retVal = new Answer();
             if (worksheet != null)
             {
-                ExcelCell cell = worksheet.Cells[startingRow, 3];
-                retVal.Question = cell.Value as string;
-
-                ExcelCell cell2 = worksheet.Cells[startingRow + 1, 3];
-                retVal.Text = cell2.Value as string;
+                retVal.Question = worksheet.Cells[startingRow, 3].Value as string;
+                retVal.Text = worksheet.Cells[startingRow + 1, 3].Value as string;
             }
 
             return retVal;
@@ -113,14 +108,9 @@ namespace Challenge
             if (worksheet != null)
             {
                 // Load the category
-                ExcelCell cell = worksheet.Cells[startingRow, 3];
-                retVal.Category = cell.Value as string;
-
-                ExcelCell cell2 = worksheet.Cells[startingRow + 1, 3];
-                retVal.Question = cell2.Value as string;
-
-                ExcelCell cell3 = worksheet.Cells[startingRow + 2, 3];
-                retVal.Text = cell3.Value as string;
+                retVal.Category = worksheet.Cells[startingRow, 3].Value as string;
+                retVal.Question = worksheet.Cells[startingRow + 1, 3].Value as string;
+                retVal.Text = worksheet.Cells[startingRow + 2, 3].Value as string;
             }
 
             return retVal;

@@ -107,7 +107,7 @@ namespace Challenge
                 StopTimer();
                 this.State = MaxState;
                 _Timer = new Timer(bi);
-                _Timer.Elapsed += (this._Timer_Elapsed);
+                _Timer.Elapsed += this._Timer_Elapsed;
 
                 _Timer.Start();
             }
