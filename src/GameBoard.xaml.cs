@@ -75,18 +75,18 @@ namespace Challenge
 		}
 
 		//Various sounds to play at certain times
-		private void PlaySound1() //Hand
+		private void PlayHandSound() //Hand
 		{
 			//play a user sound
 			SystemSounds.Hand.Play();
 		}
 
-		private void PlaySound2() //Beep
+		private void PlayBeepSound() //Beep
 		{
 			SystemSounds.Beep.Play();
 		}
 
-		private void PlaySound3() //Alert - times up
+		private void PlayTimesUpSound() //Alert - times up
 		{
 			SystemSounds.Asterisk.Play();
 		}
@@ -139,15 +139,15 @@ namespace Challenge
 			//Get all the squares showing the question/answer values
 			var answerSquares = GetAnswerSquares();
 			var rnd = new Random();
-			var i = rnd.Next(0, answerSquares.Length);
-            int ii = -1;
+			var firstDailyDouble = rnd.Next(0, answerSquares.Length);
+            int secondDailyDouble = -1;
 
             if(Game.CurrentRound > 1) //select 2 random squares to be daily doubles only on the 2nd and 3rd rounds
             {
                 do
                 {
-                    ii = rnd.Next(0, answerSquares.Length);
-                } while (ii == i);
+                    secondDailyDouble = rnd.Next(0, answerSquares.Length);
+                } while (secondDailyDouble == firstDailyDouble);
             }
 
 			int squareCount = 0;
@@ -169,7 +169,7 @@ namespace Challenge
 					pointSquare.Opacity = 1; //Make the answer square visible
                     pointSquare.DataContext = question;
 
-                    question.IsDailyDouble = squareCount == i || squareCount == ii;
+                    question.IsDailyDouble = squareCount == firstDailyDouble || squareCount == secondDailyDouble;
 
 					squareCount++;
 				}
@@ -299,7 +299,7 @@ namespace Challenge
 			_RoundTimer.Tick += (e, g) =>
 			{
 				StopRoundTimer();
-				PlaySound3(); //Play sound for times up
+				PlayTimesUpSound(); //Play sound for times up
 				MessageBox.Show(Constant.RoundTimeExpired, Constant.GameName, MessageBoxButton.OK);
 				HandleAdvanceToNextRound();
 			};
@@ -329,7 +329,7 @@ namespace Challenge
 				StopQuestionTimer();
 				ShowCorrectQuestion();
 				StartCorrectQuestionTimer();
-				PlaySound1();
+				PlayHandSound();
 			};
 			_QuestionTimer.Start();
 			ShowCountdown(seconds);
@@ -641,10 +641,10 @@ namespace Challenge
 					BindActiveAnswer();
 					DoResetToAnswer(); //Show final question
 					ShowCountdown(Game.Settings.FinalAnswerResponseSeconds); //Allow x seconds to provide final response
-					DispatcherTimer _FinalTimer = new DispatcherTimer { Interval = TimeSpan.FromSeconds(Game.Settings.FinalAnswerResponseSeconds) };
-					_FinalTimer.Tick += (e, g) =>
+					DispatcherTimer finalTimer = new DispatcherTimer { Interval = TimeSpan.FromSeconds(Game.Settings.FinalAnswerResponseSeconds) };
+					finalTimer.Tick += (e, g) =>
 					{
-						_FinalTimer.Stop();
+						finalTimer.Stop();
 						CalculateFinalWager(Player1Wager, Game.Player1);
 						CalculateFinalWager(Player2Wager, Game.Player2);
 						CalculateFinalWager(Player3Wager, Game.Player3);
@@ -652,7 +652,7 @@ namespace Challenge
 						DoResetToBoard();
 						DoEndOfGame();
 					};
-					_FinalTimer.Start();
+					finalTimer.Start();
 				}
 			}
 		}
@@ -735,7 +735,7 @@ namespace Challenge
 			if (!AllPlayersResponded)
 			{
 				//Allow ONLY remaining players to respond to the square again, reduce countdown time
-				PlaySound2();
+				PlayBeepSound();
 				StartQuestionTimer(Game.Settings.SubsequentAnswerSeconds);
 			}
 			else
@@ -823,7 +823,7 @@ namespace Challenge
 			if (AllAnswersShown)
 			{
 				StopRoundTimer();
-				PlaySound3(); //Play sound for times up
+				PlayTimesUpSound(); //Play sound for times up
 				MessageBox.Show(Constant.RoundCompleted, Constant.GameName);
 			}
 		}

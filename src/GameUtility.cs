@@ -16,37 +16,37 @@ namespace Challenge
             ExcelFile excelFile = new ExcelFile();
             excelFile.LoadXls(filepath);
 
-            ExcelWorksheet gameSettingsWorksheet = excelFile.Worksheets["Game Settings"];
-            if (gameSettingsWorksheet != null)
+            ExcelWorksheet worksheet = excelFile.Worksheets["Game Settings"];
+            if (worksheet != null)
             {
-                game.Name = gameSettingsWorksheet.Cells[0, 2].Value as string;
-                game.Player1.Name = gameSettingsWorksheet.Cells[1, 2].Value as string;
-                game.Player2.Name = gameSettingsWorksheet.Cells[2, 2].Value as string;
-                game.Player3.Name = gameSettingsWorksheet.Cells[3, 2].Value as string;
+                game.Name = worksheet.Cells[0, 2].Value as string;
+                game.Player1.Name = worksheet.Cells[1, 2].Value as string;
+                game.Player2.Name = worksheet.Cells[2, 2].Value as string;
+                game.Player3.Name = worksheet.Cells[3, 2].Value as string;
                 GameSettings settings = game.Settings;
-                settings.AnswerSeconds = (int)gameSettingsWorksheet.Cells[4, 2].Value;
-                settings.AllowNegativeScores = bool.Parse(gameSettingsWorksheet.Cells[5, 2].Value.ToString());
-                settings.ConfirmCorrectAnswer = bool.Parse(gameSettingsWorksheet.Cells[6, 2].Value.ToString());
-                settings.PointValueMultiplier = (int)gameSettingsWorksheet.Cells[7, 2].Value;
-                settings.RoundMinutes = (int)gameSettingsWorksheet.Cells[8, 2].Value;
-                settings.ShowCorrectQuestionSeconds = (int)gameSettingsWorksheet.Cells[9, 2].Value;
-                settings.WaitForResponseSeconds = (int)gameSettingsWorksheet.Cells[10, 2].Value;
-                settings.SubsequentAnswerSeconds = (int)gameSettingsWorksheet.Cells[11, 2].Value;
-                settings.FinalAnswerResponseSeconds = (int)gameSettingsWorksheet.Cells[12, 2].Value;
+                settings.AnswerSeconds = (int)worksheet.Cells[4, 2].Value;
+                settings.AllowNegativeScores = bool.Parse(worksheet.Cells[5, 2].Value.ToString());
+                settings.ConfirmCorrectAnswer = bool.Parse(worksheet.Cells[6, 2].Value.ToString());
+                settings.PointValueMultiplier = (int)worksheet.Cells[7, 2].Value;
+                settings.RoundMinutes = (int)worksheet.Cells[8, 2].Value;
+                settings.ShowCorrectQuestionSeconds = (int)worksheet.Cells[9, 2].Value;
+                settings.WaitForResponseSeconds = (int)worksheet.Cells[10, 2].Value;
+                settings.SubsequentAnswerSeconds = (int)worksheet.Cells[11, 2].Value;
+                settings.FinalAnswerResponseSeconds = (int)worksheet.Cells[12, 2].Value;
             }
             foreach (string worksheetName in new string[] { "Round 1", "Round 2" })
             {
-                gameSettingsWorksheet = excelFile.Worksheets[worksheetName];
-                if (gameSettingsWorksheet != null)
+                worksheet = excelFile.Worksheets[worksheetName];
+                if (worksheet != null)
                 {
-                    game.Rounds.Add(LoadRound(gameSettingsWorksheet));
+                    game.Rounds.Add(LoadRound(worksheet));
                 }
             }
 
-            gameSettingsWorksheet = excelFile.Worksheets["Final"];
-            if (gameSettingsWorksheet != null)
+            worksheet = excelFile.Worksheets["Final"];
+            if (worksheet != null)
             {
-                game.Final = LoadFinalAnswer(gameSettingsWorksheet, 0);
+                game.Final = LoadFinalAnswer(worksheet, 0);
             }
 
             Console.WriteLine(game.Name);

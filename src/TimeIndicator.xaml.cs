@@ -102,11 +102,11 @@ namespace Challenge
             {
                 int ms = seconds * 1000;
                 // Indicator Image...0= 0%, 5 = 100%
-                int bi = ms / MaxState;
+                int interval = ms / MaxState;
 
                 StopTimer();
                 this.State = MaxState;
-                _Timer = new Timer(bi);
+                _Timer = new Timer(interval);
                 _Timer.Elapsed += this._Timer_Elapsed;
 
                 _Timer.Start();
