@@ -1,4 +1,7 @@
-using System;using System.Linq;using System.Xml;using System.Xml.Linq;
+using System;
+using System.Linq;
+using System.Xml;
+using System.Xml.Linq;
 using System.Windows;
 using System.Reflection;
 using System.IO;

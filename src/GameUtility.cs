@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Windows;using System.Xml;using System.Xml.Linq;
+using System.Windows;
+using System.Xml;
+using System.Xml.Linq;
 using GemBox.ExcelLite;
 
 namespace Challenge

@@ -2,8 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using Microsoft.Win32;
-
-using Challenge;
 using System.ComponentModel;
 
 namespace Challenge
